@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+
+using System.Windows.Forms;
+using System.Drawing;
+
+
+
+namespace HaloPlugins.Xbox
+{
+	public class WeatherSystemTag : TagDefinition
+	{
+		public WeatherSystemTag() : base("weat", "weather_system",176, new HaloPlugins.H2.Xbox.Raw_Definitions.WeatherDefinition(), HaloEngine.Halo2)
+		{
+			Fields.AddRange(new MetaNode[]{
+                // Blocks
+     new TagBlock("Particle System", 140,
+         new MetaNode[]{ // Setup Tag Block Structure
+		 new TagReference("Sprites","bitm", HaloEngine.Halo2),
+		 new Value("View Box Width", typeof(float), HaloEngine.Neutral),
+		 new Value("View Box Height", typeof(float), HaloEngine.Neutral),
+		 new Value("View Box Depth", typeof(float), HaloEngine.Neutral),
+		 new Value("Exclusion Radius", typeof(float), HaloEngine.Neutral),
+		 new Value("Max Velocity", typeof(float), HaloEngine.Neutral),
+		 new Value("Min Mass", typeof(float), HaloEngine.Neutral),
+		 new Value("Max Mass", typeof(float), HaloEngine.Neutral),
+		 new Value("Min Size", typeof(float), HaloEngine.Neutral),
+		 new Value("Max Size", typeof(float), HaloEngine.Neutral),
+		 new Value("Maximum Number Of Particles", typeof(int), HaloEngine.Neutral),
+		 new Value("Initial Velocity i", typeof(float), HaloEngine.Neutral),
+		 new Value("Initial Velocity j", typeof(float), HaloEngine.Neutral),
+		 new Value("Initial Velocity k", typeof(float), HaloEngine.Neutral),
+		 new Padding(4),
+		 new Value("Block Offset", typeof(int), HaloEngine.Neutral),
+		 new Value("Block Size", typeof(int), HaloEngine.Neutral),
+		 new Value("Section Data Size", typeof(int), HaloEngine.Neutral),
+		 new Value("Resource Data Size", typeof(int), HaloEngine.Neutral),
+		 new TagBlock("Resources", 16,
+            new MetaNode[]{
+					new Enum("Type",new string[]{},32, HaloEngine.Neutral),
+					new Value("Primary Locator", typeof(short), HaloEngine.Neutral),
+					new Value("Secondary Locator", typeof(short), HaloEngine.Neutral),
+					new Value("Resource Data Size", typeof(uint), HaloEngine.Neutral),
+					new Value("Resource Data Offset", typeof(uint), HaloEngine.Neutral),
+				}, -1, 4, HaloEngine.Halo2, FieldState.None
+		 ),
+		 new TagIndex("Owner Tag Section Offset","weat", HaloEngine.Neutral),
+		 new Value("Unknown", typeof(uint), HaloEngine.Neutral),
+		 new Padding(12),
+		 new Enum("Type", new string[]{"Generic","Snow","Rain","Rain_Splash","Bugs","Sand_Storm","Debris","Bubbles"},32, HaloEngine.Neutral),
+		 new Value("Minimum Opacity", typeof(float), HaloEngine.Neutral),
+		 new Value("Maximum Opacity", typeof(float), HaloEngine.Neutral),
+		 new Value("Rain Streak Scale", typeof(float), HaloEngine.Neutral),
+		 new Value("Rain Line Width", typeof(float), HaloEngine.Neutral),
+		 new Padding(12),
+	 }, 1, 4, HaloEngine.Halo2, FieldState.None),
+     new TagBlock("Background Plates", 936,
+         new MetaNode[]{ // Setup Tag Block Structure
+		 new TagReference("Texture_0","bitm", HaloEngine.Halo2),
+		 new TagReference("Texture_1","bitm", HaloEngine.Halo2),
+		 new TagReference("Texture_2","bitm", HaloEngine.Halo2),
+		 new Value("Plate Position 0", typeof(float), HaloEngine.Neutral),
+		 new Value("Plate Position 1", typeof(float), HaloEngine.Neutral),
+		 new Value("Plate Position 2", typeof(float), HaloEngine.Neutral),
+		 new Value("Move Speed 0 i", typeof(float), HaloEngine.Neutral),
+		 new Value("Move Speed 0 j", typeof(float), HaloEngine.Neutral),
+		 new Value("Move Speed 0 k", typeof(float), HaloEngine.Neutral),
+		 new Value("Move Speed 1 i", typeof(float), HaloEngine.Neutral),
+		 new Value("Move Speed 1 j", typeof(float), HaloEngine.Neutral),
+		 new Value("Move Speed 1 k", typeof(float), HaloEngine.Neutral),
+		 new Value("Move Speed 2 i", typeof(float), HaloEngine.Neutral),
+		 new Value("Move Speed 2 j", typeof(float), HaloEngine.Neutral),
+		 new Value("Move Speed 2 k", typeof(float), HaloEngine.Neutral),
+		 new Value("Texture Scale 0", typeof(float), HaloEngine.Neutral),
+		 new Value("Texture Scale 1", typeof(float), HaloEngine.Neutral),
+		 new Value("Texture Scale 2", typeof(float), HaloEngine.Neutral),
+		 new Value("Jitter 0 i", typeof(float), HaloEngine.Neutral),
+		 new Value("Jitter 0 j", typeof(float), HaloEngine.Neutral),
+		 new Value("Jitter 0 k", typeof(float), HaloEngine.Neutral),
+		 new Value("Jitter 1 i", typeof(float), HaloEngine.Neutral),
+		 new Value("Jitter 1 j", typeof(float), HaloEngine.Neutral),
+		 new Value("Jitter 1 k", typeof(float), HaloEngine.Neutral),
+		 new Value("Jitter 2 i", typeof(float), HaloEngine.Neutral),
+		 new Value("Jitter 2 j", typeof(float), HaloEngine.Neutral),
+		 new Value("Jitter 2 k", typeof(float), HaloEngine.Neutral),
+		 new Value("Plate Z Near", typeof(float), HaloEngine.Neutral),
+		 new Value("Plate Z Far", typeof(float), HaloEngine.Neutral),
+		 new Value("Depth Blend Z Near", typeof(float), HaloEngine.Neutral),
+		 new Value("Depth Blend Z Far", typeof(float), HaloEngine.Neutral),
+		 new Value("Opacity 0", typeof(float), HaloEngine.Neutral),
+		 new Value("Opacity 1", typeof(float), HaloEngine.Neutral),
+		 new Value("Opacity 2", typeof(float), HaloEngine.Neutral),
+		 new Flags("Flags",new string[]{"Forward","Auto_Position_Planes","Auto_Scale_Planesauto_Update_Spe"},32, HaloEngine.Neutral),
+		 new Value("Tint Color 0 R", typeof(float), HaloEngine.Neutral),
+		 new Value("Tint Color 0 G", typeof(float), HaloEngine.Neutral),
+		 new Value("Tint Color 0 B", typeof(float), HaloEngine.Neutral),
+		 new Value("Tint Color 1 R", typeof(float), HaloEngine.Neutral),
+		 new Value("Tint Color 1 G", typeof(float), HaloEngine.Neutral),
+		 new Value("Tint Color 1 B", typeof(float), HaloEngine.Neutral),
+		 new Value("Tint Color 2 R", typeof(float), HaloEngine.Neutral),
+		 new Value("Tint Color 2 G", typeof(float), HaloEngine.Neutral),
+		 new Value("Tint Color 2 B", typeof(float), HaloEngine.Neutral),
+		 new Value("Mass 1", typeof(float), HaloEngine.Neutral),
+		 new Value("Mass 2", typeof(float), HaloEngine.Neutral),
+		 new Value("Mass 3", typeof(float), HaloEngine.Neutral),
+		 new Padding(736),
+	 }, 3, 4, HaloEngine.Halo2, FieldState.None),
+
+	 // Single Values
+		 new Value("Wind Tiling Scale", typeof(float), HaloEngine.Neutral),
+		 new Padding(36),
+		 new Value("Wind Primary Heading i", typeof(float), HaloEngine.Neutral),
+		 new Value("Wind Primary Heading j", typeof(float), HaloEngine.Neutral),
+		 new Value("Wind Primary Heading k", typeof(float), HaloEngine.Neutral),
+		 new Padding(8),
+		 new Value("Primary Rate Of Change", typeof(float), HaloEngine.Neutral),
+		 new Value("Primary Min Strength", typeof(float), HaloEngine.Neutral),
+		 new Padding(4),
+		 new Value("Wind Gusting Heading i", typeof(float), HaloEngine.Neutral),
+		 new Value("Wind Gusting Heading j", typeof(float), HaloEngine.Neutral),
+		 new Value("Wind Gusting Heading k", typeof(float), HaloEngine.Neutral),
+		 new Padding(12),
+		 new Value("Gust Directional Rate Of Change", typeof(float), HaloEngine.Neutral),
+		 new Value("Gust Strength Rate Of Change", typeof(float), HaloEngine.Neutral),
+		 new Value("Gust Cone Angle", typeof(float), HaloEngine.Neutral),
+		 new Padding(16),
+		 new Value("Turbulance Rate Of Change", typeof(float), HaloEngine.Neutral),
+		 new Value("Turbulence Scale x,y,z i", typeof(float), HaloEngine.Neutral),
+		 new Value("Turbulence Scale x,y,z j", typeof(float), HaloEngine.Neutral),
+		 new Value("Turbulence Scale x,y,z k", typeof(float), HaloEngine.Neutral),
+		 new Value("Gravity Constant", typeof(float), HaloEngine.Neutral),
+		 new Padding(12),
+		 new Value("Fade Radius", typeof(float), HaloEngine.Neutral),
+			});
+		}
+	}
+}
