@@ -17,7 +17,7 @@ namespace Global
         public static List<string> TagReferences = new List<string>();//All tag refrences in tags
         public static List<int> TagStrings = new List<int>();//All string refrences in tags
         public static List<string> TagStringIds = new List<string>();//All stringID refrences in tags
-        public static object Plugin = null;
+        public static HaloObjects.Meta Plugin = null;
         public static Project p = null;
         public static string RecentProj = "";
 
