@@ -700,7 +700,7 @@ namespace HaloObjects {
         MetaNode[] Fields = new MetaNode[0];
         List<MetaNode[]> Chunks = new List<MetaNode[]>();
 
-        public Reflexive(string Name, int ChunkSize, MetaNode[] Fields) {
+        public Reflexive(string Name, int ChunkSize, params MetaNode[] Fields) {
             this.Fields = Fields;
             this.ChunkSize = ChunkSize;
             this.Name = Name;

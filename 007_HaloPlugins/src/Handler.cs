@@ -17,11 +17,11 @@ namespace HaloPlugins
         /// Each tag type is listed under both its four-character code and its long name, so either
         /// form gives the same DefaultName.
         /// </summary>
-        public static void GetPlugin(string Class)
+        public static void GetPlugin(string ClassName)
         {
             // Matching is exact and case-sensitive, so "BIPD" or " biped" falls through to the
             // default.
-            switch (Class)
+            switch (ClassName)
             {
                 // Codes are not always lowercase letters: some contain punctuation, such as
                 // "<fx>", "ant!" and "snd!", and some are uppercase, such as "DECR", "MGS2" and

@@ -69,8 +69,7 @@ namespace HaloPlugins
                 else
                 {
                     bw.Write(Id == -1 ? (short)0 : (short)Id);
-                    if (Id != -1)
-                        bw.Write(new byte[2] { 0, (byte)EngineManager.GetEngine()[EngineManager.EngineId]["StringIds"][Id].Length });
+                    bw.Write(new byte[2] { 0, Id == -1 ? (byte)0 : (byte)EngineManager.GetEngine()[EngineManager.EngineId]["StringIds"][Id].Length });
                 }
             }
         }

@@ -9,11 +9,11 @@ namespace HaloPlugins.Shared
     /// </summary>
     public class ItemCollection
     {
-        public List<MetaNode> Fields;
+        public List<HaloObjects.MetaNode> Fields;
 
         public ItemCollection()
         {
-            Fields = new List<MetaNode>();
+            Fields = new List<HaloObjects.MetaNode>();
             // The 16 passed here is the size Reflexive takes for each permutation entry.
             Fields.Add(new Reflexive("Item Permutations", 16,
                 new Value("Weight", typeof(float)),

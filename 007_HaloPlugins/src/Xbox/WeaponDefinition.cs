@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using HaloX.Reflection;
-using HaloX;
 
 namespace HaloPlugins.Xbox
 {

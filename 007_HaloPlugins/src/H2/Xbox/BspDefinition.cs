@@ -1,0 +1,7 @@
+namespace HaloPlugins.H2.Xbox
+{
+	public class BspDefinition : RawDefinition
+	{
+		public BspDefinition() : base() { }
+	}
+}

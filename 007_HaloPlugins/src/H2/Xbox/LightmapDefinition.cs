@@ -1,0 +1,7 @@
+namespace HaloPlugins.H2.Xbox
+{
+	public class LightmapDefinition : RawDefinition
+	{
+		public LightmapDefinition() : base() { }
+	}
+}

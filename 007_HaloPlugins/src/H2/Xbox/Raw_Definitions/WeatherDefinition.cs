@@ -1,0 +1,7 @@
+namespace HaloPlugins.H2.Xbox.Raw_Definitions
+{
+	public class WeatherDefinition : RawDefinition
+	{
+		public WeatherDefinition() : base() { }
+	}
+}

@@ -1,0 +1,4 @@
+namespace IO
+{
+	public enum Endianness {LittleEndian, BigEndian}
+}
