@@ -8,7 +8,7 @@ namespace Solsalin
         [STAThread]
         static void Main()
         {
-            Application.Run(new Form());
+            Application.Run(new MainForm());
         }
     }
 }

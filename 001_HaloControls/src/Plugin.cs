@@ -34,243 +34,39 @@ namespace HaloControls
             tabs = Tabs;
             switch(Class)
             {
-                case "sound_effect_template":
-                case "(<fx>) Sound Effect Template":
-                    Layout = new Meta(new HaloPlugins.Xbox.fx().Fields.ToArray(), "<fx>", "sound_effect_template", 28); break;
-                case "ai_dialogue_globals":
-                case "(adlg) AI Dialogue Globals":
-                    Layout = new Meta(new HaloPlugins.Xbox.adlg().Fields.ToArray(), "adlg", "ai_dialogue_globals", 44); break;
-                case "antenna":
-                case "(ant!) Antenna":
-                    Layout = new Meta(new HaloPlugins.Xbox.ant().Fields.ToArray(), "ant!", "antenna", 160); break;
-                case "biped":
-                case "(bipd) Biped":
-                    Layout = new Meta(new HaloPlugins.Xbox.bipd().Fields.ToArray(), "bipd", "biped", 788); break;
-                case "bitmap":
-                case "(bitm) Bitmap":
-                    Layout = new Meta(new HaloPlugins.Xbox.bitm().Fields.ToArray(), "bitm", "bitmap", 76); break;
-                case "crate":
-                case "(bloc) Crate":
-                    Layout = new Meta(new HaloPlugins.Xbox.bloc().Fields.ToArray(), "bloc", "crate", 192); break;
-                case "breakable_surface":
-                case "(bsdt) Breakable Surface":
-                    Layout = new Meta(new HaloPlugins.Xbox.bsdt().Fields.ToArray(), "bsdt", "breakable_surface", 32); break;
                 case "character":
                 case "(char) Character":
                     Layout = new Meta(new HaloPlugins.Xbox.Char().Fields.ToArray(), "char", "character", 236); break;
-                case "cloth":
-                case "(clwd) Cloth":
-                    Layout = new Meta(new HaloPlugins.Xbox.clwd().Fields.ToArray(), "clwd", "cloth", 108); break;
-                case "collision_model":
-                case "(coll) Collision Model":
-                    Layout = new Meta(new HaloPlugins.Xbox.coll().Fields.ToArray(), "coll", "collision_model", 52); break;
-                case "color_table":
-                case "(colo) Color Table":
-                    Layout = new Meta(new HaloPlugins.Xbox.colo().Fields.ToArray(), "colo", "color_table", 8); break;
-                case "contrail":
-                case "(cont) Contrail":
-                    Layout = new Meta(new HaloPlugins.Xbox.cont().Fields.ToArray(), "cont", "contrail", 240); break;
-                case "creature":
-                case "(crea) Creature":
-                    Layout = new Meta(new HaloPlugins.Xbox.crea().Fields.ToArray(), "crea", "creature", 384); break;
-                case "control":
-                case "(ctrl) Control":
-                    Layout = new Meta(new HaloPlugins.Xbox.ctrl().Fields.ToArray(), "ctrl", "control", 320); break;
-                case "decal":
-                case "(deca) Decal":
-                    Layout = new Meta(new HaloPlugins.Xbox.deca().Fields.ToArray(), "deca", "decal", 172); break;
-                case "decorator":
-                case "(DECR) Decorator":
-                    Layout = new Meta(new HaloPlugins.Xbox.DECR().Fields.ToArray(), "DECR", "decorator", 108); break;
-                case "effect":
-                case "(effe) Effect":
-                    Layout = new Meta(new HaloPlugins.Xbox.effe().Fields.ToArray(), "effe", "effect", 48); break;
-                case "screen_effect":
-                case "(egor) Screen Effect":
-                    Layout = new Meta(new HaloPlugins.Xbox.egor().Fields.ToArray(), "egor", "screen_effect", 144); break;
-                case "equipment":
-                case "(eqip) Equipment":
-                    Layout = new Meta(new HaloPlugins.Xbox.eqip().Fields.ToArray(), "eqip", "equipment", 316); break;
-                case "fog":
-                case "(fog) Fog":
-                    // The code argument is always four characters, so "fog" is padded with a
-                    // trailing space here. The name argument stays unpadded. The same applies to
-                    // "sky " further down.
-                    Layout = new Meta(new HaloPlugins.Xbox.fog().Fields.ToArray(), "fog ", "fog", 96); break;
-                case "material_effect":
-                case "(foot) Material Effect":
-                    Layout = new Meta(new HaloPlugins.Xbox.foot().Fields.ToArray(), "foot", "material_effect", 8); break;
-                case "fog_patch":
-                case "(fpch) Fog Path":
-                    Layout = new Meta(new HaloPlugins.Xbox.fpch().Fields.ToArray(), "fpch", "fog_patch", 80); break;
-                case "garbage":
-                case "(garb) Garbage":
-                    Layout = new Meta(new HaloPlugins.Xbox.garb().Fields.ToArray(), "garb", "garbage", 468); break;
-                case "global_lighting":
-                case "(gldf) Global Lighting":
-                    Layout = new Meta(new HaloPlugins.Xbox.gldf().Fields.ToArray(), "gldf", "global_lighting", 8); break;
-                case "multiplayer_variant_settings":
-                case "(goof) Multiplayer Variant Settings":
-                    Layout = new Meta(new HaloPlugins.Xbox.goof().Fields.ToArray(), "goof", "multiplayer_variant_settings", 368); break;
-                case "object_properties":
-                case "(hlmt) Object Properties":
-                    Layout = new Meta(new HaloPlugins.Xbox.hlmt().Fields.ToArray(), "hlmt", "object_properties", 252); break;
                 case "hud_globals":
                 case "(hudg) HUD Globals":
-                    Layout = new Meta(new HaloPlugins.Xbox.hudg().Fields.ToArray(), "hudg", "hud_globals", 1160); break;
+                    Layout = new Meta(new HaloPlugins.Xbox.HudGlobals().Fields.ToArray(), "hudg", "hud_globals", 1160); break;
                 case "item_collection":
                 case "(itmc) Item Collection":
                     Layout = new Meta(new HaloPlugins.Shared.ItemCollection().Fields.ToArray(), "itmc", "item_collection", 12); break;
-                case "model_animation_graph":
-                case "(jmad) Model Animation Graph":
-                    Layout = new Meta(new HaloPlugins.Xbox.jmad().Fields.ToArray(), "jmad", "model_animation_graph", 188); break;
-                case "damage_effect":
-                case "(jpt!) Damage Effect":
-                    Layout = new Meta(new HaloPlugins.Xbox.jpt().Fields.ToArray(), "jpt!", "damage_effect", 200); break;
-                case "lens_flare":
-                case "(lens) Lens Flare":
-                    Layout = new Meta(new HaloPlugins.Xbox.lens().Fields.ToArray(), "lens", "lens_flare", 100); break;
-                case "light":
-                case "(ligh) Light":
-                    Layout = new Meta(new HaloPlugins.Xbox.ligh().Fields.ToArray(), "ligh", "light", 228); break;
-                case "looping_sound":
-                case "(lsnd) Looping Sound":
-                    Layout = new Meta(new HaloPlugins.Xbox.lsnd().Fields.ToArray(), "lsnd", "looping_sound", 44); break;
                 case "lightmap":
                 case "(ltmp) Lightmap":
-                    Layout = new Meta(new HaloPlugins.Xbox.ltmp().Fields.ToArray(), "ltmp", "lightmap", 260); break;
-                case "machine":
-                case "(mach) Machine":
-                    Layout = new Meta(new HaloPlugins.Xbox.mach().Fields.ToArray(), "mach", "machine", 308); break;
-                case "match_globals":
-                case "(matg) Match Globals":
-                    Layout = new Meta(new HaloPlugins.Xbox.matg().Fields.ToArray(), "matg", "match_globals", 644); break;
-                case "ai_mission_dialogue":
-                case "(mdlg) AI Mission Dialogue":
-                    Layout = new Meta(new HaloPlugins.Xbox.mdlg().Fields.ToArray(), "mdlg", "ai_mission_dialogue", 8); break;
-                case "light_volume":
-                case "(MGS2) Light Volume":
-                    Layout = new Meta(new HaloPlugins.Xbox.MGS2().Fields.ToArray(), "MGS2", "light_volume", 16); break;
+                    Layout = new Meta(new HaloPlugins.Xbox.LightmapTagDefinition().Fields.ToArray(), "ltmp", "lightmap", 260); break;
                 case "render_model":
                 case "(mode) Render Model":
-                    Layout = new Meta(new HaloPlugins.Xbox.mode().Fields.ToArray(), "mode", "render_model", 132); break;
-                case "multiplayer_globals":
-                case "(mulg) Multiplayer Globals":
-                    Layout = new Meta(new HaloPlugins.Xbox.mulg().Fields.ToArray(), "mulg", "multiplayer_globals", 16); break;
+                    Layout = new Meta(new HaloPlugins.Xbox.RenderModel().Fields.ToArray(), "mode", "render_model", 132); break;
                 case "hud_interface":
                 case "(nhdt) HUD Interface":
-                    Layout = new Meta(new HaloPlugins.Xbox.nhdt().Fields.ToArray(), "nhdt", "hud_interface", 40); break;
+                    Layout = new Meta(new HaloPlugins.Xbox.HudInterfaceDefinition().Fields.ToArray(), "nhdt", "hud_interface", 40); break;
                 case "physics_model":
                 case "(phmo) Physics Model":
-                    Layout = new Meta(new HaloPlugins.Xbox.phmo().Fields.ToArray(), "phmo", "physics_model", 272); break;
-                case "physics":
-                case "(phys) Physics":
-                    Layout = new Meta(new HaloPlugins.Xbox.phys().Fields.ToArray(), "phys", "physics", 116); break;
-                case "particle_physics":
-                case "(pmov) Particle Physics":
-                    Layout = new Meta(new HaloPlugins.Xbox.pmov().Fields.ToArray(), "pmov", "particle_physics", 20); break;
-                case "point_physics":
-                case "(pphy) Point Physics":
-                    Layout = new Meta(new HaloPlugins.Xbox.pphy().Fields.ToArray(), "pphy", "point_physics", 64); break;
-                case "projectile":
-                case "(proj) Projectile":
-                    Layout = new Meta(new HaloPlugins.Xbox.proj().Fields.ToArray(), "proj", "projectile", 420); break;
-                case "particle":
-                case "(prt3) Particle":
-                    Layout = new Meta(new HaloPlugins.Xbox.prt3().Fields.ToArray(), "prt3", "particle", 188); break;
-                case "particle_model":
-                case "(PRTM) Particle Model":
-                    Layout = new Meta(new HaloPlugins.Xbox.PRTM().Fields.ToArray(), "PRTM", "particle_model", 220); break;
+                    Layout = new Meta(new HaloPlugins.Xbox.PhysicsModelTag().Fields.ToArray(), "phmo", "physics_model", 272); break;
                 case "scenario_structure_bsp":
                 case "(sbsp) Scenario Structure Bsp":
                     Layout = new Meta(new HaloPlugins.Xbox.sbsp().Fields.ToArray(), "sbsp", "scenario_structure_bsp", 588); break;
-                case "scenery":
-                case "(scen) Scenery":
-                    Layout = new Meta(new HaloPlugins.Xbox.scen().Fields.ToArray(), "scen", "scenery", 196); break;
                 case "scenario":
                 case "(scnr) Scenario":
                     Layout = new Meta(new HaloPlugins.Xbox.scnr().Fields.ToArray(), "scnr", "scenario", 992); break;
-                case "sound_effect_collection":
-                case "(sfx+) Sound Effect Collection":
-                    Layout = new Meta(new HaloPlugins.Xbox.sfx().Fields.ToArray(), "sfx+", "sound_effect_collection", 8); break;
-                case "shader":
-                case "(shad) Shader":
-                    Layout = new Meta(new HaloPlugins.Xbox.shad().Fields.ToArray(), "shad", "shader", 84); break;
-                case "ui_option":
-                case "(sily) UI Option":
-                    Layout = new Meta(new HaloPlugins.Xbox.sily().Fields.ToArray(), "sily", "ui_option", 36); break;
-                case "user_interface_list_skin_definition":
-                case "(skin) User Interface List Skin Definition":
-                    Layout = new Meta(new HaloPlugins.Xbox.skin().Fields.ToArray(), "skin", "user_interface_list_skin_definition", 60); break;
-                case "sky":
-                case "(sky) Sky":
-                    Layout = new Meta(new HaloPlugins.Xbox.sky().Fields.ToArray(), "sky ", "sky", 172); break;
-                case "sound_class":
-                case "(sncl) Sound Class":
-                    Layout = new Meta(new HaloPlugins.Xbox.sncl().Fields.ToArray(), "sncl", "sound_class", 8); break;
-                case "sound":
-                case "(snd!) Sound":
-                    Layout = new Meta(new HaloPlugins.Xbox.snd().Fields.ToArray(), "snd!", "sound", 20); break;
-                case "sound_environment":
-                case "(snde) Sound Environment":
-                    Layout = new Meta(new HaloPlugins.Xbox.snde().Fields.ToArray(), "snde", "sound_environment", 72); break;
-                case "sound_mixture":
-                case "(snmx) Sound Mixture":
-                    Layout = new Meta(new HaloPlugins.Xbox.snmx().Fields.ToArray(), "snmx", "sound_mixture", 88); break;
-                case "shader_pass":
-                case "(spas) Shader Pass":
-                    Layout = new Meta(new HaloPlugins.Xbox.spas().Fields.ToArray(), "spas", "shader_pass", 36); break;
-                case "speak":
-                case "(spk!) Speak":
-                    Layout = new Meta(new HaloPlugins.Xbox.spk().Fields.ToArray(), "spk!", "speak", 40); break;
-                case "sound_scenery":
-                case "(ssce) Sound Scenery":
-                    Layout = new Meta(new HaloPlugins.Xbox.ssce().Fields.ToArray(), "ssce", "sound_scenery", 204); break;
-                case "shader_template":
-                case "(stem) Shader Template":
-                    Layout = new Meta(new HaloPlugins.Xbox.stem().Fields.ToArray(), "stem", "shader_template", 96); break;
-                case "style":
-                case "(styl) Style":
-                    Layout = new Meta(new HaloPlugins.Xbox.styl().Fields.ToArray(), "styl", "style", 92); break;
-                case "beam_trail":
-                case "(tdtl) Beam Trail":
-                    Layout = new Meta(new HaloPlugins.Xbox.tdtl().Fields.ToArray(), "tdtl", "beam_trail", 112); break;
-                case "camera_track":
-                case "(trak) Camera Track":
-                    Layout = new Meta(new HaloPlugins.Xbox.trak().Fields.ToArray(), "trak", "camera_track", 12); break;
-                case "unit_dialog":
-                case "(udlg) Unit Dialog":
-                    Layout = new Meta(new HaloPlugins.Xbox.udlg().Fields.ToArray(), "udlg", "unit_dialog", 24); break;
-                case "sound_diagnostics":
-                case "(ugh!) Sound Diagnostics":
-                    Layout = new Meta(new HaloPlugins.Xbox.ugh().Fields.ToArray(), "ugh!", "sound_diagnostics", 88); break;
-                case "unicode_string_list":
-                case "(unic) Unicode String List":
-                    Layout = new Meta(new HaloPlugins.Xbox.unic().Fields.ToArray(), "unic", "unicode_string_list", 52); break;
-                case "vehicle_collection":
-                case "(vehc) Vehicle Collection":
-                    Layout = new Meta(new HaloPlugins.Xbox.vehc().Fields.ToArray(), "vehc", "vehicle_collection", 12); break;
-                case "vehicle":
-                case "(vehi) Vehicle":
-                    Layout = new Meta(new HaloPlugins.Xbox.vehi().Fields.ToArray(), "vehi", "vehicle", 768); break;
-                case "vertex_shader":
-                case "(vrtx) Vertex Shader":
-                    Layout = new Meta(new HaloPlugins.Xbox.vrtx().Fields.ToArray(), "vrtx", "vertex_shader", 12); break;
                 case "weapon":
                 case "(weap) Weapon":
-                    Layout = new Meta(new HaloPlugins.Xbox.weap().Fields.ToArray(), "weap", "weapon", 796); break;
+                    Layout = new Meta(new HaloPlugins.Xbox.WeaponDefinition().Fields.ToArray(), "weap", "weapon", 796); break;
                 case "weather_system":
                 case "(weat) Weather System":
-                    Layout = new Meta(new HaloPlugins.Xbox.weat().Fields.ToArray(), "weat", "weather_system", 176); break;
-                case "user_interface_screen_widget_definition":
-                case "(wgit) User Interface Screen Widget Definition":
-                    Layout = new Meta(new HaloPlugins.Xbox.wgit().Fields.ToArray(), "wgit", "user_interface_screen_widget_definition", 104); break;
-                case "user_interface_globals_definition":
-                case "(wgtz) User Interface Globals Definition":
-                    Layout = new Meta(new HaloPlugins.Xbox.wgtz().Fields.ToArray(), "wgtz", "user_interface_globals_definition", 32); break;
-                case "user_interface_shared_globals_definition":
-                case "(wigl) User Interface Shared Globals Definition":
-                    Layout = new Meta(new HaloPlugins.Xbox.wigl().Fields.ToArray(), "wigl", "user_interface_shared_globals_definition", 452); break;
+                    Layout = new Meta(new HaloPlugins.Xbox.WeatherSystemTag().Fields.ToArray(), "weat", "weather_system", 176); break;
                 // Any other name, including null or an empty string, ends here.
                 default: Layout = null; break;
             }
@@ -297,11 +93,11 @@ namespace HaloControls
             // value when Write saves the record.
             for (int i = 0; i < Layout.Fields.Length; i++)
             {
-                if (Layout.Fields[i].GetType() == typeof(HaloObjects.Value))
+                if (Layout.Fields[i].GetType() == typeof(HaloPlugins.Value))
                 {
                     // The field's position i is stored in the control. Write uses that position to
                     // find the field again, so the order of controls in the panel does not matter.
-                    Value tmp = new Value(((HaloObjects.Value)Layout.Fields[i]).GetName(),((HaloObjects.Value)Layout.Fields[i]).GetValue(),i);
+                    Value tmp = new Value(((HaloPlugins.Value)Layout.Fields[i]).GetName(),((HaloPlugins.Value)Layout.Fields[i]).GetValue(),i);
                     tmp.Dock = DockStyle.Top;
                     cons.Add(tmp);
                 }
@@ -311,9 +107,9 @@ namespace HaloControls
                     tmp.Dock = DockStyle.Top;
                     cons.Add(tmp);
                 }
-                else if (Layout.Fields[i].GetType() == typeof(HaloObjects.Enum))
+                else if (Layout.Fields[i].GetType() == typeof(HaloPlugins.Enum))
                 {
-                    Enum tmp = new Enum(((HaloObjects.Enum)Layout.Fields[i]).GetName(), ((HaloObjects.Enum)Layout.Fields[i]).GetOptions(), ((HaloObjects.Enum)Layout.Fields[i]).GetValue(), ((HaloObjects.Enum)Layout.Fields[i]).GetBitCount(), i);
+                    Enum tmp = new Enum(((HaloPlugins.Enum)Layout.Fields[i]).GetName(), ((HaloPlugins.Enum)Layout.Fields[i]).GetOptions(), ((HaloPlugins.Enum)Layout.Fields[i]).GetValue(), ((HaloPlugins.Enum)Layout.Fields[i]).GetBitCount(), i);
                     tmp.Dock = DockStyle.Top;
                     cons.Add(tmp);
                 }
@@ -321,9 +117,9 @@ namespace HaloControls
                 {
                     // The unqualified Value, Bitmask, Enum, String and TagReference are the editor
                     // controls of this namespace, since each takes a Dock. They are not
-                    // System.String, System.Enum or the HaloObjects field types, which are always
-                    // written with their prefix. Four string field kinds share the one String
-                    // control and differ only in the length argument.
+                    // System.String, System.Enum or the HaloObjects and HaloPlugins field types,
+                    // which are always written with their prefix. Four string field kinds share the
+                    // one String control and differ only in the length argument.
                     String tmp = new String(((HaloObjects.String32)Layout.Fields[i]).GetName(), ((HaloObjects.String32)Layout.Fields[i]).GetValue(), 32, i);
                     tmp.Dock = DockStyle.Top;
                     cons.Add(tmp);
@@ -355,11 +151,11 @@ namespace HaloControls
                     tmp.Dock = DockStyle.Top;
                     cons.Add(tmp);
                 }
-                else if (Layout.Fields[i].GetType() == typeof(HaloObjects.TagReference))
+                else if (Layout.Fields[i].GetType() == typeof(HaloPlugins.TagReference))
                 {
                     // GetValue is cast to string. A value of any other type throws
                     // InvalidCastException here and stops the whole Load.
-                    TagReference tmp = new TagReference(((HaloObjects.TagReference)Layout.Fields[i]).GetName(), (string)((HaloObjects.TagReference)Layout.Fields[i]).GetValue(),i);
+                    TagReference tmp = new TagReference(((HaloPlugins.TagReference)Layout.Fields[i]).GetName(), (string)((HaloPlugins.TagReference)Layout.Fields[i]).GetValue(),i);
                     tmp.Dock = DockStyle.Top;
                     cons.Add(tmp);
                 }
@@ -414,7 +210,7 @@ namespace HaloControls
         /// Maps a control back to the position of its field in Layout.Fields. The type test is
         /// exact, as in Load, so a derived control type is treated as foreign.
         /// </summary>
-        private int GetIndex(Control c)
+        internal int GetIndex(Control c)
         {
             if (c.GetType() == typeof(Value))
                 return ((Value)c).Index;
@@ -436,7 +232,7 @@ namespace HaloControls
         /// this when GetIndex found a type, so the null below is never passed to SetValue. The two
         /// lists must be changed together.
         /// </summary>
-        private object GetSave(Control c)
+        internal object GetSave(Control c)
         {
             if (c.GetType() == typeof(Value))
                 return ((Value)c).Save();
