@@ -78,13 +78,13 @@ namespace Solsalin.Tests
             All<Button>(parent).First(b => b.Text == text).PerformClick();
         }
 
-        static string ItemCollectionRecord(string name)
+        static string ItemCollectionRecord(string name, string folder = "weapons")
         {
             TestFiles.ResetGlobals();
             Meta meta = new Plugin("item_collection", null).Layout;
             Globals.Plugin = meta;
             HaloObjects.Reflexive block = (HaloObjects.Reflexive)meta.Fields[0];
-            string[] items = { "weapons\\rifle", "weapons\\pistol" };
+            string[] items = { folder + "\\rifle", folder + "\\pistol" };
             for (int i = 0; i < 2; i++)
             {
                 block.AddChunk();
@@ -92,7 +92,7 @@ namespace Solsalin.Tests
                 HaloObjects.MetaNode[] entry = (HaloObjects.MetaNode[])block.GetValue();
                 entry[0].SetValue(i + 1f);
                 entry[1].SetValue(items[i]);
-                entry[2].SetValue("variant" + i);
+                entry[2].SetValue(folder + i);
                 block.SetValue(entry);
             }
             meta.Fields[1].SetValue(30u);
@@ -107,6 +107,20 @@ namespace Solsalin.Tests
             HaloObjects.Reflexive block = (HaloObjects.Reflexive)meta.Fields[0];
             block.ChangeIndex(index);
             return (HaloObjects.MetaNode[])block.GetValue();
+        }
+
+        [Fact]
+        public void MainWindowOpensWithFileMenuAndNoTabs()
+        {
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                ToolStripMenuItem file = (ToolStripMenuItem)form.MainMenuStrip.Items.Cast<ToolStripItem>().Single();
+                Assert.Equal("&File", file.Text);
+                Assert.Equal(new[] { "&Open...", "&Save" }, file.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+                Assert.Equal(0, form.Tabs.TabCount);
+                Assert.Equal(DockStyle.Fill, form.Tabs.Dock);
+            }
         }
 
         [Fact]
@@ -135,7 +149,7 @@ namespace Solsalin.Tests
                 Assert.Equal("weapons\\rifle", Entry(meta, 0)[1].GetValue());
                 Assert.Equal(9.5f, Entry(meta, 1)[0].GetValue());
                 Assert.Equal("weapons\\sword", Entry(meta, 1)[1].GetValue());
-                Assert.Equal("variant1", Entry(meta, 1)[2].GetValue());
+                Assert.Equal("weapons1", Entry(meta, 1)[2].GetValue());
             }
         }
 
@@ -168,6 +182,27 @@ namespace Solsalin.Tests
             }
             using (MainForm form = Open(path))
                 Assert.Equal(0, ((HaloObjects.Reflexive)Layout(form).Fields[0]).GetChunkCount());
+        }
+
+        [Fact]
+        public void FirstOfTwoTabsKeepsItsOwnNames()
+        {
+            string first = ItemCollectionRecord("first");
+            string second = ItemCollectionRecord("second", "vehicles");
+            using (MainForm form = Open(first))
+            {
+                ClosingMessageBoxes(delegate { form.OpenFile(second); });
+                form.Tabs.SelectedIndex = 0;
+                HaloControls.Reflexive block = All<HaloControls.Reflexive>(Panel(form)).Single();
+                All<ComboBox>(block).First().SelectedIndex = 1;
+                Assert.Equal("weapons1", Input(block, 2).Text);
+                form.SaveFile(first);
+            }
+            using (MainForm form = Open(first))
+            {
+                Assert.Equal("weapons0", Entry(Layout(form), 0)[2].GetValue());
+                Assert.Equal("weapons1", Entry(Layout(form), 1)[2].GetValue());
+            }
         }
 
         [Fact]

@@ -20,11 +20,6 @@ namespace IO
 			return endianness == Endianness.BigEndian ? BitConverter.ToInt16(ReadSwapped(2), 0) : base.ReadInt16();
 		}
 
-		public override ushort ReadUInt16()
-		{
-			return endianness == Endianness.BigEndian ? BitConverter.ToUInt16(ReadSwapped(2), 0) : base.ReadUInt16();
-		}
-
 		public override int ReadInt32()
 		{
 			return endianness == Endianness.BigEndian ? BitConverter.ToInt32(ReadSwapped(4), 0) : base.ReadInt32();

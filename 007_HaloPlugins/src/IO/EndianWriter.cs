@@ -20,11 +20,6 @@ namespace IO
 			if (endianness == Endianness.BigEndian) WriteSwapped(BitConverter.GetBytes(value)); else base.Write(value);
 		}
 
-		public override void Write(ushort value)
-		{
-			if (endianness == Endianness.BigEndian) WriteSwapped(BitConverter.GetBytes(value)); else base.Write(value);
-		}
-
 		public override void Write(int value)
 		{
 			if (endianness == Endianness.BigEndian) WriteSwapped(BitConverter.GetBytes(value)); else base.Write(value);
