@@ -57,10 +57,10 @@ namespace Solsalin
                 Plugin.Load(ref Panel, br);
             // Mono leaves docked controls out of the scroll range, so the panel is given their
             // height.
-            int Height = 0;
+            int RowsHeight = 0;
             foreach (Control c in Panel.Controls)
-                Height += c.Height;
-            Panel.AutoScrollMinSize = new System.Drawing.Size(0, Height);
+                RowsHeight += c.Height;
+            Panel.AutoScrollMinSize = new System.Drawing.Size(0, RowsHeight);
         }
 
         /// <summary>
