@@ -7,7 +7,7 @@ namespace HaloControls
     /// The entry editor of a block: the entry count, a choice of entry, Add, Insert, Delete and
     /// Delete All, and below them the chosen entry's fields, shown by a nested Plugin. When the
     /// entry changes and on Save, the nested values go back into the entry and the field stores
-    /// it. The count is kept here, since GetChunkCount stays the count as read.
+    /// it. The count shown is kept here.
     /// </summary>
     public class Reflexive : UserControl
     {

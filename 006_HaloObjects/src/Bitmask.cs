@@ -58,15 +58,15 @@ namespace HaloObjects
         }
 
         /// <summary>
-        /// The passed object must be boxed as exactly byte, short or int to match BitCount, or the
-        /// unboxing cast throws.
+        /// Takes a byte, short or int, such as the int that GetValue returns; a value out of the
+        /// range of BitCount throws.
         /// </summary>
         public void SetValue(object Value)
         {
             if (BitCount == 8)
-                this.Value = (byte)Value;
+                this.Value = Convert.ToByte(Value);
             else if (BitCount == 16)
-                this.Value = (short)Value;
+                this.Value = Convert.ToInt16(Value);
             else if (BitCount == 32)
                 this.Value = (int)Value;
         }

@@ -86,10 +86,9 @@ namespace HaloObjects
                     DefaultName = "creature";
                     Class = "crea";
                     break;
-                // The long name accepted here is "controls", while the default name set is
-                // "control".
                 case "ctrl":
                 case "controls":
+                case "control":
                     DefaultName = "control";
                     Class = "ctrl";
                     break;  
@@ -295,10 +294,8 @@ namespace HaloObjects
                     DefaultName = "ui_option";
                     Class = "sily";
                     break;
-                // The accepted long name is spelled differently from the DefaultName set below, so
-                // passing the DefaultName back in matches only through the default case.
                 case "skin":
-                case "user_interface_list_skin_defintion":
+                case "user_interface_list_skin_definition":
                     DefaultName = "user_interface_list_skin_definition";
                     Class = "skin";
                     break;
@@ -317,10 +314,8 @@ namespace HaloObjects
                     DefaultName = "sound";
                     Class = "snd!";
                     break;
-                // As with "skin", the accepted long name differs from the DefaultName written, so
-                // the result of this lookup cannot be looked up again by name.
                 case "snde":
-                case "sound_evironment":
+                case "sound_environment":
                     DefaultName = "sound_environment";
                     Class = "snde";
                     break;
@@ -354,10 +349,8 @@ namespace HaloObjects
                     DefaultName = "style";
                     Class = "styl";
                     break;
-                // The accepted long name differs from the DefaultName set, so "beam_trail" itself
-                // falls to the default case.
                 case "tdtl":
-                case "beam_trial":
+                case "beam_trail":
                     DefaultName = "beam_trail";
                     Class = "tdtl";
                     break;

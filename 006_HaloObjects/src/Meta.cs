@@ -173,8 +173,8 @@ namespace HaloObjects {
 
 		public void Decompile(BinaryReader br, BinaryWriter bw, BinaryWriter Mbw, int Magic, string Class, int TagOffset) {
 			string FileName = ((FileStream)Mbw.BaseStream).Name;
-			// Cuts the name at its first '.', so a dot in a folder name also shortens the path.
-			FileName = FileName.Remove(FileName.IndexOf('.'));
+			// Drops the extension, so the side files sit beside the record under its name.
+			FileName = Path.ChangeExtension(FileName, null);
             string save = Class;
 			Class = "fuck";
 			if (Class == "bitm") {//bitmaps
@@ -893,19 +893,23 @@ namespace HaloObjects {
         public void AddChunk()
         {
             Chunks.Add(Fields);
+            ChunkCount = Chunks.Count;
         }
         public void InsertChunk(int Index)
         {
             this.Index = Index;
             Chunks.Insert(Index, Fields);
+            ChunkCount = Chunks.Count;
         }
         public void DeleteChunk()
         {
             Chunks.RemoveAt(Index);
+            ChunkCount = Chunks.Count;
         }
         public void DeleteAll()
         {
             Chunks = new List<MetaNode[]>();
+            ChunkCount = 0;
             Index = 0;
         }
         public void ChangeIndex(int Index)
@@ -913,8 +917,8 @@ namespace HaloObjects {
             this.Index = Index;
         }
         /// <summary>
-        /// Returns the count read or set through SetValue, not Chunks.Count. After adding or
-        /// deleting chunks the two can differ, and Write uses Chunks.Count.
+        /// Returns the count as read, set through SetValue or changed by adding and deleting
+        /// chunks.
         /// </summary>
         public int GetChunkCount() {
             return ChunkCount;

@@ -19,8 +19,7 @@ namespace HaloObjects
 
         public void Read(BinaryReader br)
         {
-            // Read appends to Value without clearing it, so a second Read on the same instance
-            // yields a longer string.
+            Value = "";
             for (int c = 0; c < 128; c++)
             {
                 Value += Convert.ToChar(br.ReadByte());
@@ -31,6 +30,7 @@ namespace HaloObjects
 
         public void Read(BinaryReader br, int Magic)
         {
+            Value = "";
             for (int c = 0; c < 128; c++)
             {
                 Value += Convert.ToChar(br.ReadByte());

@@ -19,8 +19,7 @@ namespace HaloObjects
 
         public void Read(System.IO.BinaryReader br)
         {
-            // Appends to the current Value, so reading into a node that already holds text makes
-            // it longer than 32 characters.
+            Value = "";
             for (int i = 0; i < 32; i++)
             {
                 Value += Convert.ToChar(br.ReadByte());
@@ -31,6 +30,7 @@ namespace HaloObjects
 
         public void Read(System.IO.BinaryReader br, int Magic)
         {
+            Value = "";
             for (int i = 0; i < 32; i++)
             {
                 Value += Convert.ToChar(br.ReadByte());

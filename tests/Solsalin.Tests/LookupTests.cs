@@ -14,6 +14,12 @@ namespace Solsalin.Tests
             HaloObjects.Handler.GetPlugin("controls");
             Assert.Equal("control", HaloObjects.Handler.DefaultName);
             Assert.Equal("ctrl", HaloObjects.Handler.Class);
+            HaloObjects.Handler.GetPlugin("user_interface_list_skin_definition");
+            Assert.Equal("skin", HaloObjects.Handler.Class);
+            HaloObjects.Handler.GetPlugin("sound_environment");
+            Assert.Equal("snde", HaloObjects.Handler.Class);
+            HaloObjects.Handler.GetPlugin("beam_trail");
+            Assert.Equal("tdtl", HaloObjects.Handler.Class);
             HaloObjects.Handler.GetPlugin("WEAP");
             Assert.Equal("null", HaloObjects.Handler.DefaultName);
             Assert.Equal("null", HaloObjects.Handler.Class);

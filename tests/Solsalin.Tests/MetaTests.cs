@@ -139,6 +139,13 @@ namespace Solsalin.Tests
             Assert.Equal(-1, br.ReadInt32());
             Assert.Equal(-1, br.ReadInt32());
             Assert.Equal(0x04000001, br.ReadInt32());
+
+            // A deleted entry is left out of the compiled block.
+            ((Reflexive)meta.Fields[7]).DeleteChunk();
+            map = new MemoryStream();
+            meta.Compile(new BinaryWriter(map), Magic);
+            map.Position = RootSize - 16;
+            Assert.Equal(1, new BinaryReader(map).ReadInt32());
         }
 
         [Fact]

@@ -8,8 +8,7 @@ using Xunit;
 namespace Solsalin.Tests
 {
     /// <summary>
-    /// Temporary record files in a folder whose path holds no dot (Meta.Decompile cuts the map
-    /// file name at its first '.'), and a reset of the shared tables.
+    /// Temporary record files in a folder of their own, and a reset of the shared tables.
     /// </summary>
     static class TestFiles
     {
