@@ -104,10 +104,9 @@ namespace HaloPlugins
                     Class = "crea";
                     break;
 
-                // The long name DefaultName gets here is not the same string as the case label, so
-                // passing DefaultName back into GetPlugin falls through to the default.
                 case "ctrl":
                 case "controls":
+                case "control":
                     DefaultName = "control";
                     Class = "ctrl";
                     break;
@@ -294,12 +293,10 @@ namespace HaloPlugins
                     Class = "pmov";
                     break;
 
-                // The code assigned to Class here is not the same string as the "pphy" case label
-                // above.
                 case "pphy":
                 case "point_physics":
                     DefaultName = "point_physics";
-                    Class = "phhy";
+                    Class = "pphy";
                     break;
 
                 case "proj":
@@ -357,9 +354,7 @@ namespace HaloPlugins
                     break;
 
                 case "skin":
-                // This case label does not match the spelling of the long name assigned to
-                // DefaultName, so passing DefaultName back in falls through to the default.
-                case "user_interface_list_skin_defintion":
+                case "user_interface_list_skin_definition":
                     DefaultName = "user_interface_list_skin_definition";
                     Class = "skin";
                     break;
@@ -385,9 +380,7 @@ namespace HaloPlugins
                     break;
 
                 case "snde":
-                // The case label and the assigned DefaultName are spelled differently, so a round
-                // trip through DefaultName lands in the default.
-                case "sound_evironment":
+                case "sound_environment":
                     DefaultName = "sound_environment";
                     Class = "snde";
                     break;
@@ -429,9 +422,7 @@ namespace HaloPlugins
                     break;
 
                 case "tdtl":
-                // The case label and DefaultName are spelled differently, so a round trip through
-                // DefaultName lands in the default.
-                case "beam_trial":
+                case "beam_trail":
                     DefaultName = "beam_trail";
                     Class = "tdtl";
                     break;

@@ -8,7 +8,7 @@ namespace HaloPlugins
     public class RealVector3d : MetaNode
     {
         /// <summary>
-        /// CompareTo returns 1 only when a component exceeds the other's by more than this. For
+        /// CompareTo tells two components apart only when they differ by more than this. For
         /// example, X = 1.00005 against 1.0 differs by 0.00005, so X alone gives 0.
         /// </summary>
         public const float FLOAT_THRESHOLD = 0.0001f;
@@ -89,8 +89,11 @@ namespace HaloPlugins
             // A null or non-RealVector3d argument throws.
             RealVector3d Comp = (RealVector3d)obj;
             if ((X - Comp.X) > FLOAT_THRESHOLD) return 1;
+            if ((Comp.X - X) > FLOAT_THRESHOLD) return -1;
             if ((Y - Comp.Y) > FLOAT_THRESHOLD) return 1;
+            if ((Comp.Y - Y) > FLOAT_THRESHOLD) return -1;
             if ((Z - Comp.Z) > FLOAT_THRESHOLD) return 1;
+            if ((Comp.Z - Z) > FLOAT_THRESHOLD) return -1;
             return 0;
         }
         public override string ToString()

@@ -180,9 +180,26 @@ namespace Solsalin.Tests
             HaloPlugins.Handler.GetPlugin("item_collection");
             Assert.Equal("item_collection", HaloPlugins.Handler.DefaultName);
             Assert.Equal("itmc", HaloPlugins.Handler.Class);
+            HaloPlugins.Handler.GetPlugin("user_interface_list_skin_definition");
+            Assert.Equal("skin", HaloPlugins.Handler.Class);
+            HaloPlugins.Handler.GetPlugin("sound_environment");
+            Assert.Equal("snde", HaloPlugins.Handler.Class);
+            HaloPlugins.Handler.GetPlugin("beam_trail");
+            Assert.Equal("tdtl", HaloPlugins.Handler.Class);
             HaloPlugins.Handler.GetPlugin("");
             Assert.Equal("null", HaloPlugins.Handler.DefaultName);
             Assert.Equal("null", HaloPlugins.Handler.Class);
+        }
+
+        [Fact]
+        public void RealVector3dOrdersSmallerBeforeLarger()
+        {
+            RealVector3d small = new RealVector3d("Small");
+            RealVector3d large = new RealVector3d("Large");
+            large.Value = new object[] { 1f, 1f, 1f };
+            Assert.Equal(-1, small.CompareTo(large));
+            Assert.Equal(1, large.CompareTo(small));
+            Assert.Equal(0, small.CompareTo(small.Clone()));
         }
 
         [Fact]
