@@ -202,9 +202,8 @@ namespace HaloControls
             if (File.Exists(Location))
                 File.Delete(Location);
             // The file is replaced as a whole, and Layout.Write decides its full contents.
-            BinaryWriter bw = new BinaryWriter(new FileStream(Location, FileMode.Create, FileAccess.Write, FileShare.Write));
-            Layout.Write(bw);
-            bw.Close();
+            using (BinaryWriter bw = new BinaryWriter(new FileStream(Location, FileMode.Create, FileAccess.Write, FileShare.Write)))
+                Layout.Write(bw);
         }
         /// <summary>
         /// Maps a control back to the position of its field in Layout.Fields. The type test is

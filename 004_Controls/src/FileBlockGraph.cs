@@ -124,7 +124,9 @@ namespace Controls
 			get { return this.blockOffsets; }
 			set 
 			{ 
+				this.blockOffsets.ItemAdded -= new EventHandler(blockOffsets_ItemAdded);
 				this.blockOffsets = value; 
+				this.blockOffsets.ItemAdded += new EventHandler(blockOffsets_ItemAdded);
 				this.Invalidate(); 
 			}
 		}
@@ -208,6 +210,7 @@ namespace Controls
 			System.Drawing.Brush backBrush = new System.Drawing.Drawing2D.HatchBrush(System.Drawing.Drawing2D.HatchStyle.BackwardDiagonal, Color.Black, Color.White);
 			
 			e.Graphics.FillRectangle(backBrush, e.ClipRectangle);
+			backBrush.Dispose();
 			
 			// currentrow is 1-based and carries over between sections, so each section continues
 			// on the row where the previous one ended.
@@ -244,6 +247,7 @@ namespace Controls
 				{
 					e.Graphics.FillRectangle(backBrush, start % this.Width, (currentrow - 1) * this.rowHeight, (int)Math.Floor(((decimal)(end - start))), this.rowHeight);
 				}
+				backBrush.Dispose();
 			}
 			
 		}
