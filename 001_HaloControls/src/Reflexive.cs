@@ -7,13 +7,13 @@ namespace HaloControls
     /// The entry editor of a block: the entry count, a choice of entry, Add, Insert, Delete and
     /// Delete All, and below them the chosen entry's fields, shown by a nested Plugin. When the
     /// entry changes and on Save, the nested values go back into the entry and the field stores
-    /// it. The count shown is kept here.
+    /// it.
     /// </summary>
     public class Reflexive : UserControl
     {
         public int Index;
         private HaloObjects.Reflexive Field;
-        private int Count;
+        private int Count { get { return Field.GetChunkCount(); } }
         private Plugin Entry;
         private Label CountLabel = new Label();
         private ComboBox Chooser = new ComboBox();
@@ -24,7 +24,6 @@ namespace HaloControls
         {
             this.Index = Index;
             this.Field = Field;
-            Count = Field.GetChunkCount();
             Label Caption = new Label();
             Caption.Text = Name;
             Caption.Width = 200;
@@ -111,7 +110,6 @@ namespace HaloControls
         {
             StoreEntry();
             Field.AddChunk();
-            Count++;
             Field.ChangeIndex(Count - 1);
             ShowEntries(Count - 1);
         }
@@ -121,7 +119,6 @@ namespace HaloControls
             StoreEntry();
             int At = Count > 0 ? Chooser.SelectedIndex : 0;
             Field.InsertChunk(At);
-            Count++;
             ShowEntries(At);
         }
 
@@ -131,7 +128,6 @@ namespace HaloControls
                 return;
             int At = Chooser.SelectedIndex;
             Field.DeleteChunk();
-            Count--;
             if (At == Count && At > 0)
                 At--;
             Field.ChangeIndex(At);
@@ -141,7 +137,6 @@ namespace HaloControls
         private void DeleteAll_Click(object sender, System.EventArgs e)
         {
             Field.DeleteAll();
-            Count = 0;
             ShowEntries(0);
         }
 
