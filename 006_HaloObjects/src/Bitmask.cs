@@ -22,7 +22,7 @@ namespace HaloObjects
             this.BitCount = BitCount;
         }
 
-        public void Read(System.IO.BinaryReader br)
+        public void Read(BinaryReader br)
         {
             if (BitCount == 8)
                 Value = br.ReadByte();
@@ -32,7 +32,7 @@ namespace HaloObjects
                 Value = br.ReadInt32();
         }
 
-        public void Read(System.IO.BinaryReader br, int Magic)
+        public void Read(BinaryReader br, int Magic)
         {
             if (BitCount == 8)
                 Value = br.ReadByte();
@@ -49,7 +49,7 @@ namespace HaloObjects
             else if (BitCount == 16)
                 bw.Write((short)Value);
             else if (BitCount == 32)
-                bw.Write((int)Value);
+                bw.Write(Value);
         }
 
         public object GetValue()
@@ -83,7 +83,7 @@ namespace HaloObjects
             else if (BitCount == 16)
                 bw.Write((short)Value);
             else if (BitCount == 32)
-                bw.Write((int)Value);
+                bw.Write(Value);
         }
 
         public void Decompile(BinaryWriter bw, int Magic)
@@ -93,7 +93,7 @@ namespace HaloObjects
             else if (BitCount == 16)
                 bw.Write((short)Value);
             else if (BitCount == 32)
-                bw.Write((int)Value);
+                bw.Write(Value);
         }
 
         public string GetName()

@@ -204,24 +204,21 @@ namespace HaloObjects {
 						// bytes get pointers 0 and 0x800.
 						bw.Write((int)Data.BaseStream.Length);
 						br.BaseStream.Position = BitmapPointer;
-						byte[] Tempb = br.ReadBytes(BitmapSize);
-						Data.Write(Tempb);
+						Data.Write(br.ReadBytes(BitmapSize));
 					}
 					if ((LightmapPointer & 0xC0000000) == 0 && (LightmapPointer & 0x3FFFFFFF) > 0 && LightmapSize > 0) {
 						LightmapPointer &= 0x3FFFFFFF;
 						bw.BaseStream.Position = Bitmaps.Translation + i * 0x74 + 0x1C + 4;
 						bw.Write((int)Data.BaseStream.Length);
 						br.BaseStream.Position = LightmapPointer;
-						byte[] Tempb = br.ReadBytes(LightmapSize);
-						Data.Write(Tempb);
+						Data.Write(br.ReadBytes(LightmapSize));
 					}
 					if ((ExtendedPointer & 0xC0000000) == 0 && (ExtendedPointer & 0x3FFFFFFF) > 0 && ExtendedSize > 0) {
 						ExtendedPointer &= 0x3FFFFFFF;
 						bw.BaseStream.Position = Bitmaps.Translation + i * 0x74 + 0x1C + 8;
 						bw.Write((int)Data.BaseStream.Length);
 						br.BaseStream.Position = ExtendedPointer;
-						byte[] Tempb = br.ReadBytes(ExtendedSize);
-						Data.Write(Tempb);
+						Data.Write(br.ReadBytes(ExtendedSize));
 					}
 				}
 				Data.Close();
@@ -235,8 +232,7 @@ namespace HaloObjects {
 					bw.BaseStream.Position = TagOffset + 0x38;
 					bw.Write((int)Data.BaseStream.Length);
 					br.BaseStream.Position = pointer;
-					byte[] Tempb = br.ReadBytes(size);
-					Data.Write(Tempb);
+					Data.Write(br.ReadBytes(size));
 				}
 				Data.Close();
 			} else if (Class == "jmad") {
@@ -255,8 +251,7 @@ namespace HaloObjects {
 						bw.BaseStream.Position = Animations.Translation + i * 0x14 + 0x4 + 4;
 						bw.Write((int)Data.BaseStream.Length);
 						br.BaseStream.Position = pointer;
-						byte[] Tempb = br.ReadBytes(size);
-						Data.Write(Tempb);
+						Data.Write(br.ReadBytes(size));
 					}
 				}
 				Data.Close();
@@ -270,8 +265,7 @@ namespace HaloObjects {
 					bw.BaseStream.Position = TagOffset + 0xA0;
 					bw.Write((int)Data.BaseStream.Length);
 					br.BaseStream.Position = pointer;
-					byte[] Tempb = br.ReadBytes(size);
-					Data.Write(Tempb);
+					Data.Write(br.ReadBytes(size));
 				}
 				Data.Close();
 			} else if (Class == "sbsp") {
@@ -290,8 +284,7 @@ namespace HaloObjects {
 						bw.BaseStream.Position = Bsp1.Translation + i * 0xB0 + 0x28;
 						bw.Write((int)Data.BaseStream.Length);
 						br.BaseStream.Position = pointer;
-						byte[] Tempb = br.ReadBytes(size);
-						Data.Write(Tempb);
+						Data.Write(br.ReadBytes(size));
 					}
 				}
 				Data.Close();
@@ -310,8 +303,7 @@ namespace HaloObjects {
 						bw.BaseStream.Position = Bsp2.Translation + i * 0xC8 + 0x28;
 						bw.Write((int)Data.BaseStream.Length);
 						br.BaseStream.Position = pointer;
-						byte[] Tempb = br.ReadBytes(size);
-						Data.Write(Tempb);
+						Data.Write(br.ReadBytes(size));
 					}
 				}
 				Data.Close();
@@ -330,8 +322,7 @@ namespace HaloObjects {
 						bw.BaseStream.Position = Bsp3.Translation + i * 0xAC + 0x10;
 						bw.Write((int)Data.BaseStream.Length);
 						br.BaseStream.Position = pointer;
-						byte[] Tempb = br.ReadBytes(size);
-						Data.Write(Tempb);
+						Data.Write(br.ReadBytes(size));
 					}
 				}
 				Data.Close();
@@ -355,8 +346,7 @@ namespace HaloObjects {
 							bw.BaseStream.Position = Temp.Translation + j * 0x2C;
 							bw.Write((int)Data.BaseStream.Length);
 							br.BaseStream.Position = pointer;
-							byte[] Tempb = br.ReadBytes(size);
-							Data.Write(Tempb);
+							Data.Write(br.ReadBytes(size));
 						}
 					}
 				}
@@ -381,8 +371,7 @@ namespace HaloObjects {
 							bw.BaseStream.Position = Temp.Translation + j * 0x54 + 0x28;
 							bw.Write((int)Data.BaseStream.Length);
 							br.BaseStream.Position = pointer;
-							byte[] Tempb = br.ReadBytes(size);
-							Data.Write(Tempb);
+							Data.Write(br.ReadBytes(size));
 						}
 					}
 					br.BaseStream.Position = Lightmaps.Translation + i * 0x68 + 0x30;
@@ -397,8 +386,7 @@ namespace HaloObjects {
 							bw.BaseStream.Position = Temp.Translation + j * 0x54 + 0x28;
 							bw.Write((int)Data.BaseStream.Length);
 							br.BaseStream.Position = pointer;
-							byte[] Tempb = br.ReadBytes(size);
-							Data.Write(Tempb);
+							Data.Write(br.ReadBytes(size));
 						}
 					}
 					br.BaseStream.Position = Lightmaps.Translation + i * 0x68 + 0x40;
@@ -413,8 +401,7 @@ namespace HaloObjects {
 							bw.BaseStream.Position = Temp.Translation + j * 0x38 + 0xC;
 							bw.Write((int)Data.BaseStream.Length);
 							br.BaseStream.Position = pointer;
-							byte[] Tempb = br.ReadBytes(size);
-							Data.Write(Tempb);
+							Data.Write(br.ReadBytes(size));
 						}
 					}
 				}
@@ -433,8 +420,7 @@ namespace HaloObjects {
 						bw.BaseStream.Position = Model1.Translation + i * 0x5C + 0x38;
 						bw.Write((int)Data.BaseStream.Length);
 						br.BaseStream.Position = pointer;
-						byte[] Tempb = br.ReadBytes(size);
-						Data.Write(Tempb);
+						Data.Write(br.ReadBytes(size));
 					}
 				}
 				Data.Close();
@@ -452,8 +438,7 @@ namespace HaloObjects {
 						bw.BaseStream.Position = Model2.Translation + i * 0x58 + 0x34;
 						bw.Write((int)Data.BaseStream.Length);
 						br.BaseStream.Position = pointer;
-						byte[] Tempb = br.ReadBytes(size);
-						Data.Write(Tempb);
+						Data.Write(br.ReadBytes(size));
 					}
 				}
 				Data.Close();
@@ -473,8 +458,7 @@ namespace HaloObjects {
 						bw.BaseStream.Position = SoundSamples.Translation + i * 0xC;
 						bw.Write((int)Data.BaseStream.Length);
 						br.BaseStream.Position = pointer;
-						byte[] Tempb = br.ReadBytes(size);
-						Data.Write(Tempb);
+						Data.Write(br.ReadBytes(size));
 					}
 				}
 				Data.Close();
@@ -493,8 +477,7 @@ namespace HaloObjects {
 						bw.BaseStream.Position = Model.Translation + i * 0x2C + 0x8;
 						bw.Write((int)Data.BaseStream.Length);
 						br.BaseStream.Position = pointer;
-						byte[] Tempb = br.ReadBytes(size);
-						Data.Write(Tempb);
+						Data.Write(br.ReadBytes(size));
 					}
 				}
 				Data.Close();
@@ -512,8 +495,7 @@ namespace HaloObjects {
 						bw.BaseStream.Position = Particle.Translation + i * 0x8C + 0x40;
 						bw.Write((int)Data.BaseStream.Length);
 						br.BaseStream.Position = pointer;
-						byte[] Tempb = br.ReadBytes(size);
-						Data.Write(Tempb);
+						Data.Write(br.ReadBytes(size));
 					}
 				}
 				Data.Close();
@@ -556,7 +538,7 @@ namespace HaloObjects {
 				return "Null Reference";
 			else {
 				try {
-					return ((Meta)Globals.Plugin).TagReferences[Id];
+					return Globals.Plugin.TagReferences[Id];
 				} catch {
 					System.Windows.Forms.MessageBox.Show("Tag Ident Fuck Up in this Reflexive/Tag!\nReport this to Dana!");
 					return "Null Reference";
@@ -569,8 +551,8 @@ namespace HaloObjects {
 			// earlier index and the list gains a duplicate.
 			if ((string)Value == "Null Reference") Id = -1;
 			else {
-				((Meta)Globals.Plugin).TagReferences.Add((string)Value);
-				Id = ((Meta)Globals.Plugin).TagReferences.IndexOf((string)Value);
+				Globals.Plugin.TagReferences.Add((string)Value);
+				Id = Globals.Plugin.TagReferences.IndexOf((string)Value);
 			}
         }
         public int GetSize() {
@@ -586,7 +568,7 @@ namespace HaloObjects {
                     bw.Write(-1);
             else
             {
-                int index = Globals.Tags.IndexOf(((Meta)Globals.Plugin).TagReferences[Id]);
+                int index = Globals.Tags.IndexOf(Globals.Plugin.TagReferences[Id]);
                 if (index == -1)
                     bw.Write(-1);
                 else
@@ -783,7 +765,7 @@ namespace HaloObjects {
             bw.Write((int)bw.BaseStream.Length);
 
             int temp = (int)bw.BaseStream.Position;
-            bw.BaseStream.Position = (int)bw.BaseStream.Length;
+            bw.BaseStream.Position = bw.BaseStream.Length;
             this.Translation = (int)bw.BaseStream.Position;
             // Zero-fills the whole chunk block first. Nested Reflexives in the chunks then append
             // after it, not inside it.
@@ -835,7 +817,7 @@ namespace HaloObjects {
             // Placeholder for the address. It is filled in once the chunk position is known.
             bw.Write(0);
 
-            bw.BaseStream.Position = (int)bw.BaseStream.Length;
+            bw.BaseStream.Position = bw.BaseStream.Length;
             if (this.Padding > 0 && this.ChunkCount > 0) {
                 // Pads the end of the stream to a multiple of Padding. For example, position
                 // 0x1006 with Padding 4 gives size 2 and moves to 0x1008. An already aligned
@@ -871,7 +853,7 @@ namespace HaloObjects {
             bw.Write((int)bw.BaseStream.Length);
 
             int temp = (int)bw.BaseStream.Position;
-            bw.BaseStream.Position = (int)bw.BaseStream.Length;
+            bw.BaseStream.Position = bw.BaseStream.Length;
             this.Translation = (int)bw.BaseStream.Position;
             bw.Write(new byte[this.ChunkCount * this.ChunkSize]);
 

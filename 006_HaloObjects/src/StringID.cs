@@ -19,7 +19,7 @@ namespace HaloObjects
             this.Name = Name;
         }
 
-        public void Read(System.IO.BinaryReader br)
+        public void Read(BinaryReader br)
         {
             Index = br.ReadInt16();
             // Of the second pair of bytes only the second is kept as the length; the first is
@@ -27,7 +27,7 @@ namespace HaloObjects
             Length = br.ReadBytes(2)[1];
         }
 
-        public void Read(System.IO.BinaryReader br, int Magic)
+        public void Read(BinaryReader br, int Magic)
         {
             Index = br.ReadInt16();
             Length = br.ReadBytes(2)[1];
@@ -87,7 +87,7 @@ namespace HaloObjects
         {
             // Maps the plugin-local index to the map's global string table; the local variable
             // shadows the field on purpose, so the field stays unchanged.
-            short Index = (short)Global.Globals.Strings.IndexOf(Global.Globals.Plugin.TagStringIds[(int)this.Index]);
+            short Index = (short)Global.Globals.Strings.IndexOf(Global.Globals.Plugin.TagStringIds[this.Index]);
             bw.Write(Index);
             // A string missing from the global table writes index -1 followed by two zero bytes,
             // still 4 bytes in total.

@@ -17,7 +17,7 @@ namespace HaloObjects
             this.Name = Name;
         }
 
-        public void Read(System.IO.BinaryReader br)
+        public void Read(BinaryReader br)
         {
             Value = "";
             for (int i = 0; i < 32; i++)
@@ -28,7 +28,7 @@ namespace HaloObjects
             }
         }
 
-        public void Read(System.IO.BinaryReader br, int Magic)
+        public void Read(BinaryReader br, int Magic)
         {
             Value = "";
             for (int i = 0; i < 32; i++)
