@@ -33,10 +33,10 @@ namespace HaloObjects {
         {
             int ReferenceCount = br.ReadInt32();
             int StringIdCount = br.ReadInt32();
-            int StringIdTablePointer = br.ReadInt32();
+            int TablePointer = br.ReadInt32();
             // Both tables are read from this one offset, back to back: every reference name first,
             // then every string ID.
-            br.BaseStream.Position = StringIdTablePointer;
+            br.BaseStream.Position = TablePointer;
 
             string temp;
             char TempChar;
