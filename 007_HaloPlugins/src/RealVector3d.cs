@@ -67,7 +67,7 @@ namespace HaloPlugins
         }
         public override void Compile(EndianWriter bw, int Magic)
         {
-            if ((State == FieldState.Compiled || State == FieldState.None))
+            if (State == FieldState.Compiled || State == FieldState.None)
             {
                 bw.Write(X); bw.Write(Y); bw.Write(Z);
             }
@@ -78,11 +78,11 @@ namespace HaloPlugins
         }
         public override object Clone()
         {
-            RealVector3d RealVector3d = new RealVector3d(Name, Version, State);
-            RealVector3d.X = X;
-            RealVector3d.Y = Y;
-            RealVector3d.Z = Z;
-            return RealVector3d;
+            RealVector3d Copy = new RealVector3d(Name, Version, State);
+            Copy.X = X;
+            Copy.Y = Y;
+            Copy.Z = Z;
+            return Copy;
         }
         public int CompareTo(object obj)
         {

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection.Emit;
 using System.Drawing;
 using IO;
 

@@ -18,14 +18,14 @@ namespace HaloPlugins
 		private List<MetaNode[]> Blocks = new List<MetaNode[]>();
 		
 		public int BlockCount { get { return Blocks.Count; } set { } }
-		private int bb;
-		public int BlockSize { get { return bb; } set { bb = value; } }
-		private int bc;
-		public int Padding { get { return bc; } set { bc = value; } }
-		private int bd;
-		public int MaxCount { get { return bd; } set { bd = value; } }
-		private MetaNode[] be;
-		public MetaNode[] Fields { get { return be; } set { be = value; } }
+		private int blockSize;
+		public int BlockSize { get { return blockSize; } set { blockSize = value; } }
+		private int padding;
+		public int Padding { get { return padding; } set { padding = value; } }
+		private int maxCount;
+		public int MaxCount { get { return maxCount; } set { maxCount = value; } }
+		private MetaNode[] fields;
+		public MetaNode[] Fields { get { return fields; } set { fields = value; } }
 		
 		public TagBlock(string Name, int BlockSize, MetaNode[] Fields, int MaxCount = -1, int Padding = 4, HaloEngine Version = HaloEngine.Halo2, FieldState State = FieldState.None) : base(Name, Version, State)
 		{
@@ -109,7 +109,7 @@ namespace HaloPlugins
 				// The blocks are appended at the current end of stream, so the stream length is
 				// their offset.
 				bw.Write((int)bw.BaseStream.Length);
-				if (Version != HaloEngine.Halo2) bw.Write((int)0);
+				if (Version != HaloEngine.Halo2) bw.Write(0);
 				int OffsetLoc = (int)bw.BaseStream.Position;
 				bw.BaseStream.Position = bw.BaseStream.Length;
 				int Offset = (int)bw.BaseStream.Position;
@@ -131,10 +131,10 @@ namespace HaloPlugins
 			if (State == FieldState.Compiled || State == FieldState.None)
 			{
 				bw.Write(Blocks.Count);
-				bw.Write((int)0);
-				if (Version != HaloEngine.Halo2) bw.Write((int)0);
+				bw.Write(0);
+				if (Version != HaloEngine.Halo2) bw.Write(0);
 				int OffsetLoc = (int)bw.BaseStream.Position;
-				bw.BaseStream.Position = (int)bw.BaseStream.Length;
+				bw.BaseStream.Position = bw.BaseStream.Length;
 				if (Blocks.Count > 0)
 				{
 					// Aligns the block array to Padding, e.g. at length 10 with padding 4, 2 zero
