@@ -97,19 +97,19 @@ namespace HaloControls
                 {
                     // The field's position i is stored in the control. Write uses that position to
                     // find the field again, so the order of controls in the panel does not matter.
-                    Value tmp = new Value(((HaloPlugins.Value)Layout.Fields[i]).GetName(),((HaloPlugins.Value)Layout.Fields[i]).GetValue(),i);
+                    Value tmp = new Value(Layout.Fields[i].GetName(),Layout.Fields[i].GetValue(),i);
                     tmp.Dock = DockStyle.Top;
                     cons.Add(tmp);
                 }
                 else if (Layout.Fields[i].GetType() == typeof(HaloObjects.Bitmask))
                 {
-                    Bitmask tmp = new Bitmask(((HaloObjects.Bitmask)Layout.Fields[i]).GetName(),((HaloObjects.Bitmask)Layout.Fields[i]).GetOptions(),((HaloObjects.Bitmask)Layout.Fields[i]).GetValue(),((HaloObjects.Bitmask)Layout.Fields[i]).GetBitCount(), i);
+                    Bitmask tmp = new Bitmask(Layout.Fields[i].GetName(),((HaloObjects.Bitmask)Layout.Fields[i]).GetOptions(),Layout.Fields[i].GetValue(),((HaloObjects.Bitmask)Layout.Fields[i]).GetBitCount(), i);
                     tmp.Dock = DockStyle.Top;
                     cons.Add(tmp);
                 }
                 else if (Layout.Fields[i].GetType() == typeof(HaloPlugins.Enum))
                 {
-                    Enum tmp = new Enum(((HaloPlugins.Enum)Layout.Fields[i]).GetName(), ((HaloPlugins.Enum)Layout.Fields[i]).GetOptions(), ((HaloPlugins.Enum)Layout.Fields[i]).GetValue(), ((HaloPlugins.Enum)Layout.Fields[i]).GetBitCount(), i);
+                    Enum tmp = new Enum(Layout.Fields[i].GetName(), ((HaloPlugins.Enum)Layout.Fields[i]).GetOptions(), Layout.Fields[i].GetValue(), ((HaloPlugins.Enum)Layout.Fields[i]).GetBitCount(), i);
                     tmp.Dock = DockStyle.Top;
                     cons.Add(tmp);
                 }
@@ -120,13 +120,13 @@ namespace HaloControls
                     // System.String, System.Enum or the HaloObjects and HaloPlugins field types,
                     // which are always written with their prefix. Four string field kinds share the
                     // one String control and differ only in the length argument.
-                    String tmp = new String(((HaloObjects.String32)Layout.Fields[i]).GetName(), ((HaloObjects.String32)Layout.Fields[i]).GetValue(), 32, i);
+                    String tmp = new String(Layout.Fields[i].GetName(), Layout.Fields[i].GetValue(), 32, i);
                     tmp.Dock = DockStyle.Top;
                     cons.Add(tmp);
                 }
                 else if (Layout.Fields[i].GetType() == typeof(HaloObjects.String256))
                 {
-                    String tmp = new String(((HaloObjects.String256)Layout.Fields[i]).GetName(), ((HaloObjects.String256)Layout.Fields[i]).GetValue(), 256, i);
+                    String tmp = new String(Layout.Fields[i].GetName(), Layout.Fields[i].GetValue(), 256, i);
                     tmp.Dock = DockStyle.Top;
                     cons.Add(tmp);
                 }
@@ -134,20 +134,20 @@ namespace HaloControls
                 {
                     // The length passed is 32 for Unicode64 and 128 for Unicode256, not the number
                     // in the type name.
-                    String tmp = new String(((HaloObjects.Unicode64)Layout.Fields[i]).GetName(), ((HaloObjects.Unicode64)Layout.Fields[i]).GetValue(), 32, i);
+                    String tmp = new String(Layout.Fields[i].GetName(), Layout.Fields[i].GetValue(), 32, i);
                     tmp.Dock = DockStyle.Top;
                     cons.Add(tmp);
                 }
                 else if (Layout.Fields[i].GetType() == typeof(HaloObjects.Unicode256))
                 {
-                    String tmp = new String(((HaloObjects.Unicode256)Layout.Fields[i]).GetName(), ((HaloObjects.Unicode256)Layout.Fields[i]).GetValue(), 128, i);
+                    String tmp = new String(Layout.Fields[i].GetName(), Layout.Fields[i].GetValue(), 128, i);
                     tmp.Dock = DockStyle.Top;
                     cons.Add(tmp);
                 }
                 else if (Layout.Fields[i].GetType() == typeof(HaloObjects.StringID))
                 {
                     // StringID uses the same length, 128, as Unicode256.
-                    String tmp = new String(((HaloObjects.StringID)Layout.Fields[i]).GetName(), ((HaloObjects.StringID)Layout.Fields[i]).GetValue(), 128, i);
+                    String tmp = new String(Layout.Fields[i].GetName(), Layout.Fields[i].GetValue(), 128, i);
                     tmp.Dock = DockStyle.Top;
                     cons.Add(tmp);
                 }
@@ -155,14 +155,14 @@ namespace HaloControls
                 {
                     // GetValue is cast to string. A value of any other type throws
                     // InvalidCastException here and stops the whole Load.
-                    TagReference tmp = new TagReference(((HaloPlugins.TagReference)Layout.Fields[i]).GetName(), (string)((HaloPlugins.TagReference)Layout.Fields[i]).GetValue(),i);
+                    TagReference tmp = new TagReference(Layout.Fields[i].GetName(), (string)Layout.Fields[i].GetValue(),i);
                     tmp.Dock = DockStyle.Top;
                     cons.Add(tmp);
                 }
                 else if (Layout.Fields[i].GetType() == typeof(HaloObjects.Ident))
                 {
                     // Ident fields are edited with the same control as tag references.
-                    TagReference tmp = new TagReference(((HaloObjects.Ident)Layout.Fields[i]).GetName(), (string)((HaloObjects.Ident)Layout.Fields[i]).GetValue(), i);
+                    TagReference tmp = new TagReference(Layout.Fields[i].GetName(), (string)Layout.Fields[i].GetValue(), i);
                     tmp.Dock = DockStyle.Top;
                     cons.Add(tmp);
                 }
@@ -170,7 +170,7 @@ namespace HaloControls
                 {
                     // Unlike the other controls, this one receives the whole field object, not
                     // just its value.
-                    Reflexive tmp = new Reflexive(((HaloObjects.Reflexive)Layout.Fields[i]).GetName(), ((HaloObjects.Reflexive)Layout.Fields[i]), i);
+                    Reflexive tmp = new Reflexive(Layout.Fields[i].GetName(), ((HaloObjects.Reflexive)Layout.Fields[i]), i);
                     tmp.Dock = DockStyle.Top;
                     cons.Add(tmp);
                 }
