@@ -245,7 +245,7 @@ namespace Controls
 				}
 				else
 				{
-					e.Graphics.FillRectangle(backBrush, start % this.Width, (currentrow - 1) * this.rowHeight, (int)Math.Floor(((decimal)(end - start))), this.rowHeight);
+					e.Graphics.FillRectangle(backBrush, start % this.Width, (currentrow - 1) * this.rowHeight, end - start, this.rowHeight);
 				}
 				backBrush.Dispose();
 			}
