@@ -18,7 +18,7 @@ namespace Global
         public static List<int> TagStrings = new List<int>();//All string refrences in tags
         public static List<string> TagStringIds = new List<string>();//All stringID refrences in tags
         public static HaloObjects.Meta Plugin = null;
-        public static Project p = null;
+        public static Project Project = null;
         public static string RecentProj = "";
 
         /// <summary>

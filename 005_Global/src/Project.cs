@@ -1,7 +1,7 @@
 namespace Global
 {
     /// <summary>
-    /// The open project. Globals.p holds it; nothing reads a member of it yet.
+    /// The open project. Globals.Project holds it; nothing reads a member of it yet.
     /// </summary>
     public class Project
     {
