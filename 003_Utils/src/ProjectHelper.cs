@@ -6,8 +6,6 @@ using IO;
 
 using HaloPlugins;
 
-using Utils;
-
 namespace Utils
 {
     public class ProjectHelper
@@ -44,12 +42,12 @@ namespace Utils
             IMetaNode[] assetPlaybackBlock = ((TagBlock)sndDiagDef[4])[assetPlayback];
 
             // Playback block setup
-            int playbackLoaction = (int)assetPlaybackBlock[0].GetValue(); // Playback Block Index
+            int playbackLocation = (int)assetPlaybackBlock[0].GetValue(); // Playback Block Index
             
             // -1 means no entry, so nothing is copied and the index is left as -1.
-            if(playbackLoaction != -1)
+            if(playbackLocation != -1)
             {
-                IMetaNode[] playbackBlock = ((TagBlock)sndDiagDef[2])[playbackLoaction]; // Playback
+                IMetaNode[] playbackBlock = ((TagBlock)sndDiagDef[2])[playbackLocation]; // Playback
                 // The destination's block count is read before AddBlock, so it equals the index
                 // the appended entry will get.
                 assetPlaybackBlock[0].SetValue((short)((TagBlock)newSndDiagDef[2]).BlockCount); // New Playback Block Count
@@ -72,11 +70,11 @@ namespace Utils
                     IMetaNode[] permutation = ((TagBlock)sndDiagDef[5])[permutationBlock + i];
                     // A permutation's own playback entry is remapped the same way as the asset's,
                     // and is set before the permutation is added.
-                    playbackLoaction = (int)permutation[0].GetValue(); // Playback Location
+                    playbackLocation = (int)permutation[0].GetValue(); // Playback Location
 
-                    if (playbackLoaction != -1)
+                    if (playbackLocation != -1)
                     {
-                        IMetaNode[] playbackBlock = ((TagBlock)sndDiagDef[2])[playbackLoaction]; // Playback block
+                        IMetaNode[] playbackBlock = ((TagBlock)sndDiagDef[2])[playbackLocation]; // Playback block
                         permutation[0].SetValue((short)((TagBlock)newSndDiagDef[2]).BlockCount); // New playback block count
                         ((TagBlock)newSndDiagDef[2]).AddBlock(playbackBlock); // Add playback block
                     }
